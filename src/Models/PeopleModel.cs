@@ -1,0 +1,10 @@
+namespace BraraNia.Models
+{
+    /// <summary>
+    /// Currently an empty placeholder model with no fields.
+    /// </summary>
+    public class PeopleModel
+    {
+
+    }
+}
