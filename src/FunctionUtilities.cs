@@ -27,8 +27,7 @@ namespace BraraNia
             i = 1;
             // An odd trailing digit is dropped: "1A2" gives l = 1 and only the byte 26.
             l = p / 2;
-            // The array holds one byte more than BinLen; callers should read only BinLen bytes.
-            BinOut = new byte[l + 1];
+            BinOut = new byte[l];
 
             for (j = 0; j <= (l-1); ++j)
             {

@@ -34,10 +34,10 @@ namespace BraraNia.Tests
         [Fact]
         public void Str2BinTurnsHexTextIntoBytes()
         {
-            Assert.Equal(new byte[] { 26, 43 }, Str2Bin("1A2B", 2)[..2]);
-            Assert.Equal(new byte[] { 255, 10 }, Str2Bin("ff0a", 2)[..2]);
-            Assert.Equal(new byte[] { 26 }, Str2Bin("1A2", 1)[..1]);
-            Str2Bin(null, 0);
+            Assert.Equal(new byte[] { 26, 43 }, Str2Bin("1A2B", 2));
+            Assert.Equal(new byte[] { 255, 10 }, Str2Bin("ff0a", 2));
+            Assert.Equal(new byte[] { 26 }, Str2Bin("1A2", 1));
+            Assert.Empty(Str2Bin(null, 0));
             Assert.Throws<FormatException>(() => Str2Bin("1G", 1));
         }
 
