@@ -9,6 +9,15 @@ namespace BraraNia
     public class FunctionUtilities
     {
         /// <summary>
+        /// Strings.Asc converts characters above 127 through the culture's ANSI code page,
+        /// which .NET has only once the code pages provider is registered.
+        /// </summary>
+        static FunctionUtilities()
+        {
+            System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        }
+
+        /// <summary>
         /// 將16進位字串轉成byte數組
         /// </summary>
         /// <param name="StrIn">例如輸入"1A2B" 將產生{26,43}</param>

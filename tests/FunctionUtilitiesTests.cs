@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xunit;
 
 namespace BraraNia.Tests
@@ -46,6 +47,8 @@ namespace BraraNia.Tests
         {
             Assert.Equal("1A2B", Bin2Str("\u001A+", 2));
             Assert.Equal("0A", Bin2Str("\n", 1));
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            Assert.Equal("C8FF", Bin2Str("\u00C8\u00FF", 2));
         }
 
         [Fact]
