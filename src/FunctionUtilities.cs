@@ -24,35 +24,35 @@ namespace BraraNia
         
         public string Str2Bin(string StrIn, ref byte[] BinOut, ref int BinLen)
         {
-            int i, j;
-            string k;
-            int l;
-            int m = default;
-            int n = default;
-            int o = default;
+            int position, index;
+            string digit;
+            int byteCount;
+            int high = default;
+            int value = default;
+            int low = default;
             // Strings.Len returns 0 for a null string, so null input yields an empty result
             // instead of throwing.
-            int p = Microsoft.VisualBasic.Strings.Len(StrIn);
-            i = 1;
-            // An odd trailing digit is dropped: "1A2" gives l = 1 and only the byte 26.
-            l = p / 2;
-            BinOut = new byte[l];
+            int textLength = Microsoft.VisualBasic.Strings.Len(StrIn);
+            position = 1;
+            // An odd trailing digit is dropped: "1A2" gives byteCount = 1 and only the byte 26.
+            byteCount = textLength / 2;
+            BinOut = new byte[byteCount];
 
-            for (j = 0; j <= (l-1); ++j)
+            for (index = 0; index <= (byteCount-1); ++index)
             {
-                // Mid is 1-based, so i starts at 1 and moves two characters per output byte.
-                k = Microsoft.VisualBasic.Strings.Mid(StrIn, i, 1); 
-                HexToDec(ref k, ref m);
-                i = i + 1;
-                k = Microsoft.VisualBasic.Strings.Mid(StrIn, i, 1);
-                HexToDec(ref k, ref o);
-                i = i + 1;
-                // For "2B": m = 2, o = 11, so n = 2 * 16 + 11 = 43.
-                n = m * (16) + o;
-                BinOut[j] = Convert.ToByte(n);
+                // Mid is 1-based, so position starts at 1 and moves two characters per output byte.
+                digit = Microsoft.VisualBasic.Strings.Mid(StrIn, position, 1); 
+                HexToDec(ref digit, ref high);
+                position = position + 1;
+                digit = Microsoft.VisualBasic.Strings.Mid(StrIn, position, 1);
+                HexToDec(ref digit, ref low);
+                position = position + 1;
+                // For "2B": high = 2, low = 11, so value = 2 * 16 + 11 = 43.
+                value = high * (16) + low;
+                BinOut[index] = Convert.ToByte(value);
             }
 
-            BinLen = l;
+            BinLen = byteCount;
 
             return "";
         }
@@ -63,18 +63,18 @@ namespace BraraNia
         /// </summary>
         public string Bin2Str(ref string BinIn, int BinInSize)
         {
-            int i;
-            string j;
-            string k = Microsoft.VisualBasic.Strings.Space(BinInSize * 2);
+            int index;
+            string hexPair;
+            string result = Microsoft.VisualBasic.Strings.Space(BinInSize * 2);
 
-            for(i = 0; i <= (BinInSize - 1); ++i)
+            for(index = 0; index <= (BinInSize - 1); ++index)
             {
                 // The leading "0" pads single-digit values, so code 10 gives "0A".
-                j = Microsoft.VisualBasic.Strings.Right("0" + Microsoft.VisualBasic.Conversion.Hex(Microsoft.VisualBasic.Strings.Asc(Microsoft.VisualBasic.Strings.Mid(BinIn, i + 1, 1))), 2);
+                hexPair = Microsoft.VisualBasic.Strings.Right("0" + Microsoft.VisualBasic.Conversion.Hex(Microsoft.VisualBasic.Strings.Asc(Microsoft.VisualBasic.Strings.Mid(BinIn, index + 1, 1))), 2);
                 // Trim drops the initial space padding, so only the hex digits remain.
-                k = Microsoft.VisualBasic.Strings.Trim(k) + j;
+                result = Microsoft.VisualBasic.Strings.Trim(result) + hexPair;
             }
-            return k;
+            return result;
         }
 
         public string HexToDec(ref string iHex, ref int oDec)
