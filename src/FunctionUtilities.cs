@@ -28,17 +28,15 @@ namespace BraraNia
             string digit;
             int byteCount;
             int high = default;
-            int value = default;
             int low = default;
-            // Strings.Len returns 0 for a null string, so null input yields an empty result
-            // instead of throwing.
-            int textLength = Microsoft.VisualBasic.Strings.Len(StrIn);
             position = 1;
             // An odd trailing digit is dropped: "1A2" gives byteCount = 1 and only the byte 26.
-            byteCount = textLength / 2;
+            // Strings.Len returns 0 for a null string, so null input yields an empty result
+            // instead of throwing.
+            byteCount = Microsoft.VisualBasic.Strings.Len(StrIn) / 2;
             BinOut = new byte[byteCount];
 
-            for (index = 0; index <= (byteCount-1); ++index)
+            for (index = 0; index <= byteCount - 1; ++index)
             {
                 // Mid is 1-based, so position starts at 1 and moves two characters per output byte.
                 digit = Microsoft.VisualBasic.Strings.Mid(StrIn, position, 1); 
@@ -47,9 +45,8 @@ namespace BraraNia
                 digit = Microsoft.VisualBasic.Strings.Mid(StrIn, position, 1);
                 HexToDec(ref digit, ref low);
                 position = position + 1;
-                // For "2B": high = 2, low = 11, so value = 2 * 16 + 11 = 43.
-                value = high * (16) + low;
-                BinOut[index] = Convert.ToByte(value);
+                // For "2B": high = 2, low = 11, so the byte is 2 * 16 + 11 = 43.
+                BinOut[index] = Convert.ToByte(high * 16 + low);
             }
 
             BinLen = byteCount;
@@ -67,7 +64,7 @@ namespace BraraNia
             string hexPair;
             string result = Microsoft.VisualBasic.Strings.Space(BinInSize * 2);
 
-            for(index = 0; index <= (BinInSize - 1); ++index)
+            for(index = 0; index <= BinInSize - 1; ++index)
             {
                 // The leading "0" pads single-digit values, so code 10 gives "0A".
                 hexPair = Microsoft.VisualBasic.Strings.Right("0" + Microsoft.VisualBasic.Conversion.Hex(Microsoft.VisualBasic.Strings.Asc(Microsoft.VisualBasic.Strings.Mid(BinIn, index + 1, 1))), 2);
